@@ -1,0 +1,74 @@
+namespace Event {
+    using System;
+    using System.Diagnostics;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Ink;
+    using System.Windows.Markup;
+    using System.Windows.Media.Animation;
+    using System.IO.Ports;
+    
+    
+    /// <summary>
+    /// Window1
+    /// </summary>
+    public partial class Window1 : System.Windows.Window {
+        private SerialPort _serialport = new SerialPort();
+        public Window1() {
+            InitializeComponent();
+            text_debug.Text = "Debug Messages";
+
+            // The list is filled only once at startup, so ports attached later do not appear until
+            // the window is reopened.
+            string[] ports = System.IO.Ports.SerialPort.GetPortNames();
+            
+            foreach(string port in ports) {
+                combo_ports.Items.Add(port);
+            }
+        }
+
+        private void button_close_Click(object sender, RoutedEventArgs e) {
+            _serialport.Close();
+            Close();
+        }
+
+        private void button_Main_Click(object sender, RoutedEventArgs e) {
+
+        }
+
+        private void button_setup_Click(object sender, RoutedEventArgs e) {
+            canvas_setup.Visibility = Visibility.Visible;
+        }
+
+        private void button_connect_Click(object sender, RoutedEventArgs e) {
+            // Nothing is selected when no ports were found or none was picked, and returning here
+            // leaves the port unopened.
+            if (combo_ports.SelectedItem == null) {
+                return;
+            }
+            _serialport.PortName = combo_ports.SelectedItem.ToString();
+            // The device must use the same fixed settings: 115200 baud, 8 data bits, no parity,
+            // one stop bit, no flow control.
+            _serialport.BaudRate = 115200;
+            _serialport.Parity = Parity.None;
+            _serialport.DataBits = 8;
+            _serialport.StopBits = StopBits.One;
+            _serialport.Handshake = Handshake.None;            
+            _serialport.Open();
+
+            progress_connect.Value = 20;
+
+            string s = "AT\n\r";
+            // The count of 4 matches the four characters of s, so changing the command text means
+            // changing this count too.
+            _serialport.Write(s.ToCharArray(), 0, 4);
+            String temp = _serialport.ReadExisting();
+
+            text_debug.Text = temp;
+        }
+
+        private void _serialport_DataReceived(object sender, SerialDataReceivedEventArgs e) {
+            text_debug.Text = _serialport.ReadExisting();
+        }
+    }
+}
