@@ -16,6 +16,7 @@ namespace Event {
         private SerialPort _serialport = new SerialPort();
         public Window1() {
             InitializeComponent();
+            _serialport.DataReceived += _serialport_DataReceived;
             text_debug.Text = "Debug Messages";
 
             // The list is filled only once at startup, so ports attached later do not appear until
@@ -33,7 +34,7 @@ namespace Event {
         }
 
         private void button_Main_Click(object sender, RoutedEventArgs e) {
-
+            canvas_setup.Visibility = Visibility.Hidden;
         }
 
         private void button_setup_Click(object sender, RoutedEventArgs e) {
@@ -68,7 +69,9 @@ namespace Event {
         }
 
         private void _serialport_DataReceived(object sender, SerialDataReceivedEventArgs e) {
-            text_debug.Text = _serialport.ReadExisting();
+            // DataReceived comes on a worker thread, so the text box is set on the window's thread.
+            String temp = _serialport.ReadExisting();
+            Dispatcher.BeginInvoke(new Action(() => text_debug.Text = temp));
         }
     }
 }
