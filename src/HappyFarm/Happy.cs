@@ -173,41 +173,11 @@ namespace HappyFarm
         public void Shengji(int kk)//输入经验升级方法
         {
             JingYan = kk;
-            // The branches are tested in ascending order and the first match wins, so any value of
-            // 200 or more adds one level; below 200 the level is unchanged.
-            if (kk >= 200)
+            // The branches are tested from the highest threshold down and the first match wins:
+            // 1800 adds nine levels, each step of 200 below one fewer, and below 200 none.
+            if (kk >= 1800)
             {
-                JiShu += 1;
-                Console.WriteLine("恭喜您升级，您现在的级数是" + JiShu);
-            }
-            else if (kk >= 400)
-            {
-                JiShu += 2;
-                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
-            }
-            else if (kk >= 600)
-            {
-                JiShu += 3;
-                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
-            }
-            else if (kk >= 800)
-            {
-                JiShu += 4;
-                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
-            }
-            else if (kk >= 1000)
-            {
-                JiShu += 5;
-                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
-            }
-            else if (kk >= 1200)
-            {
-                JiShu += 6;
-                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
-            }
-            else if (kk >= 1400)
-            {
-                JiShu += 7;
+                JiShu += 9;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
             else if (kk >= 1600)
@@ -215,10 +185,40 @@ namespace HappyFarm
                 JiShu += 8;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 1800)
+            else if (kk >= 1400)
             {
-                JiShu += 9;
+                JiShu += 7;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
+            }
+            else if (kk >= 1200)
+            {
+                JiShu += 6;
+                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
+            }
+            else if (kk >= 1000)
+            {
+                JiShu += 5;
+                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
+            }
+            else if (kk >= 800)
+            {
+                JiShu += 4;
+                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
+            }
+            else if (kk >= 600)
+            {
+                JiShu += 3;
+                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
+            }
+            else if (kk >= 400)
+            {
+                JiShu += 2;
+                Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
+            }
+            else if (kk >= 200)
+            {
+                JiShu += 1;
+                Console.WriteLine("恭喜您升级，您现在的级数是" + JiShu);
             }
         }
         public void ReturnAge(int x)//定义年龄函数
@@ -380,9 +380,7 @@ namespace HappyFarm
             // Sale gold is the per-unit price Guoshi times c; for Luobo with c = 20 that is 300 *
             // 20 = 6000.
             int FruitZongJG=Guoshi * c;//金币
-            // The printed count multiplies c by Geshu again, so with Luobo and c = 20 it shows 5 *
-            // 20 = 100.
-            int FruitNum = Geshu * c;//个数
+            int FruitNum = c;//个数
             user.JingBi += FruitZongJG;//出售果实获取金币
             string key;
             Console.WriteLine("您出售了" + FruitNum.ToString() + "个果实,金币增加"+FruitZongJG);

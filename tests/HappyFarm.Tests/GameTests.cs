@@ -67,8 +67,29 @@ namespace HappyFarm.Tests
         public void SaleGainsFruitPriceTimesHarvestAndBaseExperience()
         {
             string output = Play("4\nY\nN\n", () => Program.chiocefruit(1));
-            Assert.Contains("金币增加6000", output);
+            Assert.Contains("您出售了20个果实,金币增加6000", output);
             Assert.Contains("您现在的经验是：50", output);
+        }
+
+        [Theory]
+        [InlineData(199, 1)]
+        [InlineData(200, 2)]
+        [InlineData(400, 3)]
+        [InlineData(1800, 10)]
+        public void LevelLadderTestsTheHighestThresholdFirst(int experience, int level)
+        {
+            User user = new User();
+            string output = Play("", () => user.Shengji(experience));
+            Assert.Equal(level, user.JiShu);
+            if (level == 1)
+            {
+                Assert.Equal("", output);
+            }
+            else
+            {
+                Assert.StartsWith("恭喜您升级，您现在的级数是", output);
+                Assert.EndsWith(level.ToString(), output.TrimEnd());
+            }
         }
 
         [Fact]
