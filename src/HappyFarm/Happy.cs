@@ -4,16 +4,17 @@ namespace HappyFarm
 {
     class Program
     {
+        // The registered player, whose gold, experience and level carry through every round.
+        public static User user;
         static void Main(string[] args)
         {
-            User user =new User();//使用User类的构造函数，给予玩家初始金币以及等级
+            user =new User();//使用User类的构造函数，给予玩家初始金币以及等级
             Console.WriteLine("Jalreza出品\n" + "您是新用户请注册");
             Console.WriteLine("请输入您的用户名：");
             user.Name = Console.ReadLine();
             Console.WriteLine("请输入您的年龄(输入0到150之间的整数)：");
-            // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException on
-            // values out of int range.
-            user.Age = Convert.ToInt32(Console.ReadLine());
+            // ReadInt asks again until the text is an integer within int range.
+            user.Age = ReadInt();
             // Validation runs after the raw value has already been stored in Age; ReturnAge
             // replaces it when the input is rejected.
             user.ReturnAge(user.Age);//调用User类中定义的年龄判别函数
@@ -29,9 +30,23 @@ namespace HappyFarm
             Console.WriteLine("1,萝卜 2,胡萝卜 3,玉米\u30004,草莓\u30005,西瓜  6,苹果\u30007,梨子 8,香蕉  9,辣椒\u300010,火龙果");
             // Any integer is accepted here; numbers outside 1 to 10 are handled by the else branch
             // of chiocefruit.
-            name = Convert.ToInt32(Console.ReadLine());//输入您所需要购买的水果功能代码，进入购买
+            name = ReadInt();//输入您所需要购买的水果功能代码，进入购买
             chiocefruit(name);//调用储存购买水果功能的函数
             Console.ReadKey();
+        }
+        /// <summary>
+        /// Reads a line as an integer, asking again while it is not one; at the end of the input it
+        /// gives 0.
+        /// </summary>
+        public static int ReadInt()
+        {
+            string line;
+            int number;
+            while (!int.TryParse(line = Console.ReadLine(), out number) && line != null)
+            {
+                Console.WriteLine("您输入的不是整数，请重新输入：");
+            }
+            return number;
         }
         /// <summary>
         /// Maps the menu number 1 to 10 to a crop subclass, reads the seed count and starts the
@@ -42,70 +57,70 @@ namespace HappyFarm
             if (g == 1)
             {
                 Console.WriteLine("您选择的是萝卜,请输入您所需要购买的种子数目:");
-                int num1 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num1 = ReadInt();//输入需要购买的种子数量
                 Luobo l = new Luobo();
                 l.Buyzhongzi(num1);//继承调用说明的种子购买方法
             }
             else if (g == 2)
             {
                 Console.WriteLine("您选择的是胡萝卜,请输入您所需要购买的种子数目:");
-                int num2 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num2 = ReadInt();//输入需要购买的种子数量
                 HuLuobo h = new HuLuobo();
                 h.Buyzhongzi(num2);//继承调用说明的种子购买方法
             }
             else if (g == 3)
             {
                 Console.WriteLine("您选择的是玉米,请输入您所需要购买的种子数目:");
-                int num3 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num3 = ReadInt();//输入需要购买的种子数量
                 YuMi y = new YuMi();
                 y.Buyzhongzi(num3);//继承调用说明的种子购买方法
             }
             else if (g == 4)
             {
                 Console.WriteLine("您选择的是草莓,请输入您所需要购买的种子数目:");
-                int num4 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num4 = ReadInt();//输入需要购买的种子数量
                 CaoMei c = new CaoMei();
                 c.Buyzhongzi(num4);//继承调用说明的种子购买方法
             }
             else if (g == 5)
             {
                 Console.WriteLine("您选择的是西瓜,请输入您所需要购买的种子数目:");
-                int num5 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num5 = ReadInt();//输入需要购买的种子数量
                 XiGua x = new XiGua();
                 x.Buyzhongzi(num5);//继承调用说明的种子购买方法
             }
             else if (g == 6)
             {
                 Console.WriteLine("您选择的是苹果,请输入您所需要购买的种子数目:");
-                int num6 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num6 = ReadInt();//输入需要购买的种子数量
                 PingGuo p = new PingGuo();
                 p.Buyzhongzi(num6);//继承调用说明的种子购买方法
             }
             else if (g == 7)
             {
                 Console.WriteLine("您选择的是梨子,请输入您所需要购买的种子数目:");
-                int num7 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num7 = ReadInt();//输入需要购买的种子数量
                 LiZi l = new LiZi();
                 l.Buyzhongzi(num7);//继承调用说明的种子购买方法
             }
             else if (g == 8)
             {
                 Console.WriteLine("您选择的是香蕉,请输入您所需要购买的种子数目:");
-                int num8 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num8 = ReadInt();//输入需要购买的种子数量
                 XiangJiao x = new XiangJiao();
                 x.Buyzhongzi(num8);//继承调用说明的种子购买方法
             }
             else if (g == 9)
             {
                 Console.WriteLine("您选择的是辣椒,请输入您所需要购买的种子数目:");
-                int num9 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num9 = ReadInt();//输入需要购买的种子数量
                 LaJiao l = new LaJiao();
                 l.Buyzhongzi(num9);//继承调用说明的种子购买方法
             }
             else if (g == 10)
             {
                 Console.WriteLine("您选择的是火龙果,请输入您所需要购买的种子数目:");
-                int num10 = Convert.ToInt32(Console.ReadLine());//输入需要购买的种子数量
+                int num10 = ReadInt();//输入需要购买的种子数量
                 HuoLongGuo h = new HuoLongGuo();
                 h.Buyzhongzi(num10);//继承调用说明的种子购买方法
             }
@@ -113,7 +128,7 @@ namespace HappyFarm
             {
                 Console.WriteLine("对不起还没有您所需要的农作物种子请重新选择:");
                 Console.WriteLine("1,萝卜 2,胡萝卜 3,玉米\u30004,草莓\u30005,西瓜  6,苹果\u30007,梨子 8,香蕉  9,辣椒\u300010,火龙果");
-                int num = Convert.ToInt32(Console.ReadLine());//重新返回购买种子选择功能
+                int num = ReadInt();//重新返回购买种子选择功能
                 chiocefruit(num);
             }
         }
@@ -173,8 +188,10 @@ namespace HappyFarm
         public void Shengji(int kk)//输入经验升级方法
         {
             JingYan = kk;
-            // The branches are tested from the highest threshold down and the first match wins:
-            // 1800 adds nine levels, each step of 200 below one fewer, and below 200 none.
+            // The level is worked out again from the total experience, starting from level 1. The
+            // branches are tested from the highest threshold down and the first match wins: 1800
+            // adds nine levels, each step of 200 below one fewer, and below 200 none.
+            JiShu = 1;
             if (kk >= 1800)
             {
                 JiShu += 9;
@@ -227,7 +244,7 @@ namespace HappyFarm
             if (x <= 18)//将年龄规定为18岁以上许进入该游戏
             {
                 Console.WriteLine("您输入不符合规则，请输入18-150之间的整数：");
-                x = Convert.ToInt32(Console.ReadLine());
+                x = Program.ReadInt();
                 Age = x;
                 // Re-checks the newly read age by recursion, writing each attempt to Age first so
                 // Age ends holding the accepted value.
@@ -236,7 +253,7 @@ namespace HappyFarm
             else if (x >= 150)//将年龄定为150以下
             {
                 Console.WriteLine("您输入不符合规则，请输入18-150之间的整数：");
-                x = Convert.ToInt32(Console.ReadLine());//若年龄不符合输入范围便进入该功能重新输入要求年龄
+                x = Program.ReadInt();//若年龄不符合输入范围便进入该功能重新输入要求年龄
                 Age = x;
                 ReturnAge(x);
             }
@@ -268,7 +285,7 @@ namespace HappyFarm
         public int _jibenjingyan;//基本获取经验
         public int _time;//收获时间
         public int _xgeshu;//单次仓库增加作物的个数
-        public int _dgeshu;//仓库内作物总个数
+        public static int _dgeshu;//仓库内作物总个数
         public int Xgeshu
         {
             get { return _xgeshu; }
@@ -310,17 +327,16 @@ namespace HappyFarm
         /// </summary>
         public void Buyzhongzi(int a)//种子购买方法
         {
-            User user = new User();
+            User user = Program.user;
             // Total price is the per-seed price times the count; for Luobo, 4 seeds cost 125 * 4 =
             // 500 gold.
             int cs = Zhongzi * a;
-            // The price is compared against the gold of the User created just above, so it is
-            // checked against the constructor's 1000 gold.
-            if (cs > user.JingBi)//种子总价是否超过玩家拥有的金币
+            // The price is compared against the player's gold; a negative count is asked again too.
+            if (cs > user.JingBi || a < 0)//种子总价是否超过玩家拥有的金币
             {
                 Console.WriteLine("对不起您的金币不足以支付您所购买的种子数目");//告诉玩家数据超出范围
                 Console.WriteLine("您可以减少购买种子数目");
-                a = Convert.ToInt32(Console.ReadLine());//玩家输入购买少一点的作物种子
+                a = Program.ReadInt();//玩家输入购买少一点的作物种子
                 cs = Zhongzi * a;
                 // A new count is read and the whole purchase runs again by recursion, so the
                 // player is asked repeatedly until the price fits within the gold.
@@ -357,10 +373,9 @@ namespace HappyFarm
                     if (key == "Y")
                     {
                         Console.WriteLine("1,萝卜 2,胡萝卜 3,玉米\u30004,草莓\u30005,西瓜  6,苹果\u30007,梨子 8,香蕉  9,辣椒\u300010,火龙果");
-                        num = Convert.ToInt32(Console.ReadLine());
+                        num = Program.ReadInt();
                         // Buying again goes back through chiocefruit, which creates a new crop
-                        // object, so the storage counts above are not carried into the next
-                        // purchase.
+                        // object; the warehouse total Dgeshu is shared by all crops and carries on.
                         Program.chiocefruit(num);
                     }
                     else if (key == "N")//结束游戏
@@ -376,7 +391,7 @@ namespace HappyFarm
         }
         public void SaleFruit(int c)//果实出售方法
         {
-            User user = new User();
+            User user = Program.user;
             // Sale gold is the per-unit price Guoshi times c; for Luobo with c = 20 that is 300 *
             // 20 = 6000.
             int FruitZongJG=Guoshi * c;//金币
@@ -396,7 +411,7 @@ namespace HappyFarm
             if (key == "Y")
             {
                 Console.WriteLine("1,萝卜 2,胡萝卜 3,玉米\u30004,草莓\u30005,西瓜  6,苹果\u30007,梨子 8,香蕉  9,辣椒\u300010,火龙果");
-                num = Convert.ToInt32(Console.ReadLine());
+                num = Program.ReadInt();
                 // Continuing calls back into chiocefruit, so each further round deepens the call
                 // stack and the game ends only when the player answers something other than Y.
                 Program.chiocefruit(num);
