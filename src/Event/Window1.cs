@@ -47,6 +47,10 @@ namespace Event {
             if (combo_ports.SelectedItem == null) {
                 return;
             }
+            // A second Connect closes the open port first, since the name can't change while open.
+            if (_serialport.IsOpen) {
+                _serialport.Close();
+            }
             _serialport.PortName = combo_ports.SelectedItem.ToString();
             // The device must use the same fixed settings: 115200 baud, 8 data bits, no parity,
             // one stop bit, no flow control.
@@ -55,7 +59,14 @@ namespace Event {
             _serialport.DataBits = 8;
             _serialport.StopBits = StopBits.One;
             _serialport.Handshake = Handshake.None;            
-            _serialport.Open();
+            // A port that is busy or gone can't be opened; the reason is shown instead.
+            try {
+                _serialport.Open();
+            }
+            catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.IO.IOException) {
+                text_debug.Text = ex.Message;
+                return;
+            }
 
             progress_connect.Value = 20;
 
