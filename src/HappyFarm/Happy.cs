@@ -25,13 +25,13 @@ namespace HappyFarm
             user.School = Console.ReadLine();//用户信息注册
             Console.WriteLine("\n您的注册资料:\n姓名:" + user.Name + "\n年龄:" + user.Age + "\n性别:" + user.Sex + "\n学校:" + user.School);
             Console.WriteLine("恭喜注册成功，现在您可以开始游戏了，祝您玩得开心！");
-            int name;
+            int num;
             Console.WriteLine("下列水果请选择您所要购买的品种，输入序列号:");
             Console.WriteLine("1,萝卜 2,胡萝卜 3,玉米\u30004,草莓\u30005,西瓜  6,苹果\u30007,梨子 8,香蕉  9,辣椒\u300010,火龙果");
             // Any integer is accepted here; numbers outside 1 to 10 are handled by the else branch
             // of chiocefruit.
-            name = ReadInt();//输入您所需要购买的水果功能代码，进入购买
-            chiocefruit(name);//调用储存购买水果功能的函数
+            num = ReadInt();//输入您所需要购买的水果功能代码，进入购买
+            chiocefruit(num);//调用储存购买水果功能的函数
             Console.ReadKey();
         }
         /// <summary>
@@ -185,54 +185,54 @@ namespace HappyFarm
             JingBi = 1000;
             JiShu = 1;
         }
-        public void Shengji(int kk)//输入经验升级方法
+        public void Shengji(int jingyan)//输入经验升级方法
         {
-            JingYan = kk;
+            JingYan = jingyan;
             // The level is worked out again from the total experience, starting from level 1. The
             // branches are tested from the highest threshold down and the first match wins: 1800
             // adds nine levels, each step of 200 below one fewer, and below 200 none.
             JiShu = 1;
-            if (kk >= 1800)
+            if (jingyan >= 1800)
             {
                 JiShu += 9;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 1600)
+            else if (jingyan >= 1600)
             {
                 JiShu += 8;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 1400)
+            else if (jingyan >= 1400)
             {
                 JiShu += 7;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 1200)
+            else if (jingyan >= 1200)
             {
                 JiShu += 6;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 1000)
+            else if (jingyan >= 1000)
             {
                 JiShu += 5;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 800)
+            else if (jingyan >= 800)
             {
                 JiShu += 4;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 600)
+            else if (jingyan >= 600)
             {
                 JiShu += 3;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 400)
+            else if (jingyan >= 400)
             {
                 JiShu += 2;
                 Console.WriteLine("恭喜您升级，您现在的级数是:" + JiShu);
             }
-            else if (kk >= 200)
+            else if (jingyan >= 200)
             {
                 JiShu += 1;
                 Console.WriteLine("恭喜您升级，您现在的级数是" + JiShu);
@@ -347,19 +347,19 @@ namespace HappyFarm
                 Console.WriteLine("您买进了" + a.ToString() + "颗种子.金币减去" + cs);
                 user.JingBi -= cs;//直接进行购买作物并播种
                 countguoshi(a);//计算果实的个数并提示玩家现在计算果实的个数
-                string name;
+                string answer;
                 Console.WriteLine("您是否需要出售您的果实，出售果实您可以获取金币也可以增加您的经验,请输入Y/N选择:");
-                name = Console.ReadLine();//询问玩家是否需要出售果实
+                answer = Console.ReadLine();//询问玩家是否需要出售果实
                 int num;
                 // Only an exact uppercase "Y" sells and an exact "N" stores; any other answer does
                 // neither and the method returns.
-                if (name == "Y" )//假如玩家选择出售果实，进行方法，增加金币和经验
+                if (answer == "Y" )//假如玩家选择出售果实，进行方法，增加金币和经验
                 {
                     // The value passed is the harvested fruit count, seeds times Geshu; for Luobo,
                     // 4 seeds give 4 * 5 = 20.
                     SaleFruit(a * Geshu);
                 }
-                else if (name == "N")//假如玩家选择不出售果实，果实放置于仓库
+                else if (answer == "N")//假如玩家选择不出售果实，果实放置于仓库
                 {
                     Console.WriteLine("您未出售您的果实，果实将存放在您的苍库");
                     // Xgeshu accumulates this harvest, and Dgeshu then adds the accumulated
