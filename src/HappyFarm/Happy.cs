@@ -395,10 +395,9 @@ namespace HappyFarm
             // Sale gold is the per-unit price Guoshi times c; for Luobo with c = 20 that is 300 *
             // 20 = 6000.
             int FruitZongJG=Guoshi * c;//金币
-            int FruitNum = c;//个数
             user.JingBi += FruitZongJG;//出售果实获取金币
             string key;
-            Console.WriteLine("您出售了" + FruitNum.ToString() + "个果实,金币增加"+FruitZongJG);
+            Console.WriteLine("您出售了" + c.ToString() + "个果实,金币增加"+FruitZongJG);
             // Experience rises by the crop's fixed base amount, whatever the quantity sold.
             user.JingYan += Jibenjingyan;//出售果实获取经验
             // The total experience is passed in; Shengji overwrites JingYan with this value before
