@@ -71,12 +71,9 @@ namespace Event {
             progress_connect.Value = 20;
 
             string s = "AT\n\r";
-            // The count of 4 matches the four characters of s, so changing the command text means
-            // changing this count too.
-            _serialport.Write(s.ToCharArray(), 0, 4);
-            String temp = _serialport.ReadExisting();
+            _serialport.Write(s.ToCharArray(), 0, s.Length);
 
-            text_debug.Text = temp;
+            text_debug.Text = _serialport.ReadExisting();
         }
 
         private void _serialport_DataReceived(object sender, SerialDataReceivedEventArgs e) {
